@@ -8,7 +8,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using AmiSystemLib.Model.GasMeter.Landis;
 
 namespace AmiUtil
 {
