@@ -49,7 +49,8 @@ namespace AmiUtil.Tests
         {
             string file = Path.GetTempFileName();
             File.WriteAllBytes(file, MessageViewDetailTests.Hex(frame));
-            Process.Start(new ProcessStartInfo("mosquitto_pub", "-h 127.0.0.1 -p " + port + " -t " + topic + " -f " + file) { UseShellExecute = false }).WaitForExit();
+            var publisher = Process.Start(new ProcessStartInfo("mosquitto_pub", "-h 127.0.0.1 -p " + port + " -t " + topic + " -f " + file) { UseShellExecute = false });
+            WaitFor(() => publisher.HasExited);
         }
 
         /// <summary>Runs the forms' messages until the condition holds, at most 10 seconds.</summary>
