@@ -134,8 +134,7 @@ namespace AmiUtil
                         var loadProfilePacketList = MimeTorElsterDecodeUtil.GetLoadProfileList(msgBase);
                         foreach (var item in loadProfilePacketList.LoadProfileList)
                         {
-                            var itemD = item;
-                            DisplayData(itemD);
+                            DisplayData(item);
                         }
                     }
                     else
@@ -152,8 +151,7 @@ namespace AmiUtil
                         var loadProfilePacketList = MimeTorLandisDecodeUtil.GetLoadProfileList(msgBase);
                         foreach (var item in loadProfilePacketList.LoadProfileList)
                         {
-                            var itemD = item;
-                            DisplayData(itemD);
+                            DisplayData(item);
                         }
                     }
                     else
@@ -169,8 +167,7 @@ namespace AmiUtil
                         var loadProfilePacketList = MimeTorStarDecodeUtil.GetLoadProfileList(msgBase);
                         foreach (var item in loadProfilePacketList.LoadProfileList)
                         {
-                            var itemD = item;
-                            DisplayData(itemD);
+                            DisplayData(item);
                         }
                     }
                     else
@@ -191,8 +188,7 @@ namespace AmiUtil
                         var loadProfilePacketList = MimeTorGelexDecodeUtil.GetLoadProfileList(msgBase);
                         foreach (var item in loadProfilePacketList.LoadProfileList)
                         {
-                            var itemD = item;
-                            DisplayData(itemD);
+                            DisplayData(item);
                         }
                     }
                     else
@@ -223,9 +219,8 @@ namespace AmiUtil
 
                 if (meter.ValueFullList != null)
                 {
-                    foreach (var val in meter.ValueFullList)
+                    foreach (var v in meter.ValueFullList)
                     {
-                        var v = val;
                         space = string.Empty;
                         data = string.Empty;
                         if (v.Data != null)
@@ -251,9 +246,8 @@ namespace AmiUtil
                 }
                 else if (meter.EventList.Count > 0)
                 {
-                    foreach (var val in meter.EventList)
+                    foreach (var v in meter.EventList)
                     {
-                        var v = val;
                         space = string.Empty;
                         data = string.Empty;
                         if (v.Data != null)
