@@ -75,7 +75,7 @@ namespace AmiUtil
             }
             else
             {
-                messageViewDetail.SetTitel(viewTopic);
+                messageViewDetail.SetTitle(viewTopic);
                 messageViewDetail.LoadAll();
             }
         }

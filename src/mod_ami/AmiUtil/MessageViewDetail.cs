@@ -320,10 +320,10 @@ namespace AmiUtil
         private void dtgTopics_Click(object sender, EventArgs e)
         {
             if (dtgTopics.CurrentRow != null)
-                DisPlayByIndex(dtgTopics.CurrentRow.Index);
+                DisplayByIndex(dtgTopics.CurrentRow.Index);
         }
 
-        private void DisPlayByIndex(int index)
+        private void DisplayByIndex(int index)
         {
             txtDisplayData.Text = string.Empty;
             try
@@ -369,7 +369,7 @@ namespace AmiUtil
             }
             txtDisplayData.Text = string.Empty;
 
-            DisPlayByIndex(0);
+            DisplayByIndex(0);
         }
 
         private void MessageViewDetail_Load(object sender, EventArgs e)
@@ -469,7 +469,7 @@ namespace AmiUtil
                 this.closeFormEvent();
         }
 
-        public void SetTitel(string title)
+        public void SetTitle(string title)
         {
             this.lblTopics.Text = title;
         }
